@@ -319,6 +319,46 @@ namespace BioVerificationLib
 			}
 		}
 
+		private void CaptureThread(object index)
+		{
+			int unit = (int)index;
+			Module1.ip = FingerprintSensors.Capture(scHandle, scContext, unit);
+			nCapturedUnit = unit;
+			CloseCaptureDialog();
+		}
+
+		private void onCaptureDialogLoad(object sender, EventArgs e)
+		{
+			// No capture starts here: it starts when a sensor is chosen.
+			is1to1Selected = Perform1to1Matching();
+			SetEnrollmentView(fingerprintsEnrolled, defaultFingerprintSelected);
+		}
+
+		private void onFingerSelectionChanged(object sender, EventArgs e)
+		{
+			for (int i = 1; i <= 10; i++)
+			{
+				if (FingerRB(i).Checked)
+				{
+					_selectedEnrollment = SubType(i);
+					if (!String.IsNullOrEmpty(_prompt))
+					{
+						// The names stand in the order of the sub-type codes 0x01..0x0A.
+						String[] fingerNames = { _right_thumb, _right_index, _right_middle, _right_ring, _right_little,
+												 _left_thumb, _left_index, _left_middle, _left_ring, _left_little };
+						SetCaptureText(_prompt + " " + fingerNames[_selectedEnrollment - 1]);
+					}
+				}
+			}
+		}
+
+		private void onScannerSelectionChanged(object sender, EventArgs e)
+		{
+			// A capture started before is superseded by the one on the newly chosen sensor.
+			onCancelCapture();
+			StartCapture(cbScanners.SelectedIndex);
+		}
+
 		public CaptureDialog(uint scHandle, uint scContext, byte[] enrolledFingerprints, byte defaultFingerprint)
 		{
 			try

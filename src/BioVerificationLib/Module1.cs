@@ -1,0 +1,13 @@
+namespace BioVerificationLib
+{
+	/// <summary>
+	/// Shared capture state.
+	/// </summary>
+	public static class Module1
+	{
+		/// <summary>
+		/// The status of the last capture, written by CaptureDialog.CaptureThread.
+		/// </summary>
+		public static uint ip;
+	}
+}
