@@ -137,6 +137,32 @@ class SessionImpl : IDisposable
         return fingerType;
     }
 
+    /// <summary>
+    /// Shows the capture dialog modally: the person picks an enrolled finger and a sensor. The
+    /// dialog takes its title from string 12, its prompt from string 11 and each finger's name
+    /// from the string whose ID is that finger's sub-type code. Returns the capture's status.
+    /// </summary>
+    public int Capture(uint scHandle, uint scContext)
+    {
+        int ret;
+        if (_deviceList.Count == 0)
+        {
+            _deviceList.AddRange(FingerprintSensors.Names);
+        }
+        using (SessionCaptureDialog dialog = new SessionCaptureDialog(this, scHandle, scContext, _validEnrollments, _defaultEnrollment))
+        {
+            dialog.cbScanners.Items.AddRange(_deviceList.ToArray());
+            dialog.SetCaptureDialogTitle(GetString(12));
+            dialog.SetPromptText(GetString(11), GetString(1), GetString(2), GetString(3), GetString(4), GetString(5),
+                                 GetString(6), GetString(7), GetString(8), GetString(9), GetString(10));
+            dialog.ShowDialog();
+            _selectedEnrollment = dialog.SelectedEnrollment();
+            _isPerform1to1Matching = dialog.Perform1to1Matching();
+            ret = (int)dialog.GetCaptureStatus();
+        }
+        return ret;
+    }
+
     public unsafe void GetMatchingMode(ushort* mode)
     {
         // The flag is static, so every session reports the same mode.
