@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using BioVerificationLib;
@@ -8,11 +9,6 @@ public class SessionImplTests
 {
     private static unsafe void DefineString(int stringId, string text)
     {
-        if (text == null)
-        {
-            SessionImpl.DefineString(stringId, null);
-            return;
-        }
         fixed (byte* p = Encoding.ASCII.GetBytes(text + "\0"))
         {
             SessionImpl.DefineString(stringId, (sbyte*)p);
@@ -28,11 +24,7 @@ public class SessionImplTests
         {
             timer.Tick += (sender, e) =>
             {
-                SessionCaptureDialog dialog = null;
-                foreach (Form form in Application.OpenForms)
-                {
-                    dialog = dialog ?? form as SessionCaptureDialog;
-                }
+                SessionCaptureDialog dialog = Application.OpenForms.OfType<SessionCaptureDialog>().FirstOrDefault();
                 if (dialog == null)
                 {
                     return;
@@ -78,7 +70,7 @@ public class SessionImplTests
             session.GetMatchingMode(&mode);
             Assert.Equal(0, mode);
 
-            DefineString(12, null);
+            SessionImpl.DefineString(12, null);
             Assert.Equal("Fingerprint Capture", CaptureChoosingSensor(session, out status));
         }
     }
