@@ -51,11 +51,15 @@ public class CaptureDialogTests
     [InlineData(new byte[] { 0x05, 0x07, 0x03, 0x02 }, 0x01, 0x07)]
     [InlineData(new byte[] { 0x05, 0x02, 0x03, 0x07 }, 0x01, 0x02)]
     [InlineData(new byte[] { 0x05, 0x03 }, 0x01, 0x05)]
+    [InlineData(new byte[0], 0x01, 0x00)]
     public void OneToOneViewShowsOnlyEnrolledFingersAndChecksOne(byte[] enrolled, byte defaultFingerprint, byte expected)
     {
         CaptureDialog dialog = ShowDialog(enrolled, defaultFingerprint);
         try
         {
+            // Switching to the 1:N view and back gives the same 1:1 view, with no finger enrolled too.
+            dialog.Show1toNMatchingView();
+            dialog.Show1to1MatchingView();
             for (int index = 1; index <= 10; index++)
             {
                 byte subType = (byte)(index <= 5 ? 11 - index : index - 5);

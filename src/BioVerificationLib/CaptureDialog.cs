@@ -363,8 +363,8 @@ namespace BioVerificationLib
 		{
 			try
 			{
-				// With null or empty input the fields keep their defaults. HasFinger and
-				// Show1toNMatchingView then index a null array.
+				// With null or empty input the fields keep their defaults, and the views show no
+				// enrolled finger.
 				if (!(enrolledFingerprints == null || enrolledFingerprints.Length == 0))
 				{
 					this.scHandle = scHandle;
@@ -472,7 +472,7 @@ namespace BioVerificationLib
 		bool HasFinger(byte fingerIndex)
 		{
 			bool hasFinger = false;
-			for (int i = 0; i < fingerprintsEnrolled.Length; i++)
+			for (int i = 0; fingerprintsEnrolled != null && i < fingerprintsEnrolled.Length; i++)
 			{
 				if (fingerprintsEnrolled[i] == fingerIndex)
 				{
@@ -545,17 +545,19 @@ namespace BioVerificationLib
 				// explicitly unchecked.
 				FingerRB(FingerIndex(0x02)).Checked = hasLeftIndex;
 				FingerRB(FingerIndex(0x07)).Checked = hasRightIndex;
-				if (!hasLeftIndex && !hasRightIndex)
+				if (!hasLeftIndex && !hasRightIndex && fingerprintsEnrolled != null)
 				{
 					// Only reached when neither 0x02 nor 0x07 is enrolled and the default is not
-					// enrolled; the first entry is checked. An unknown first code makes FingerRB
-					// return null here.
+					// enrolled; the first entry is checked, and none when no finger is enrolled. An
+					// unknown first code makes FingerRB return null here.
 					FingerRB(FingerIndex(fingerprintsEnrolled[0])).Checked = true;
 				}
 			}
 			// Reloading the image from resources drops ellipses drawn onto the shared image by
-			// Show1toNMatchingView.
+			// Show1toNMatchingView; the image it replaces is disposed.
+			System.Drawing.Image oldImage = pictureBox1.Image;
 			pictureBox1.Image = ((System.Drawing.Image)(this.resources.GetObject("$this.BackgroundImage")));
+			oldImage.Dispose();
 			pictureBox1.Invalidate();
 			pictureBox1.Update();
 		}
@@ -573,7 +575,7 @@ namespace BioVerificationLib
 			// Show1to1MatchingView reloads the resource.
 			g = System.Drawing.Graphics.FromImage(img);
 			p = new System.Drawing.Pen(System.Drawing.Color.Green, 1.90f);
-			for (int i = 0; i < fingerprintsEnrolled.Length; i++)
+			for (int i = 0; fingerprintsEnrolled != null && i < fingerprintsEnrolled.Length; i++)
 			{
 				// Ellipse offsets are in image pixels, not form coordinates, because the Graphics
 				// comes from the image itself; the box stretches the image to 248x316.
@@ -611,6 +613,8 @@ namespace BioVerificationLib
 						break;
 				}
 			}
+			p.Dispose();
+			g.Dispose();
 			pictureBox1.Invalidate();
 			pictureBox1.Update();
 		}
