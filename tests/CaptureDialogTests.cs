@@ -24,7 +24,7 @@ public class CaptureDialogTests
     [Fact]
     public void PickingAFingerAndASensorCapturesAndClosesTheDialog()
     {
-        Module1.ip = 1;
+        CaptureState.status = 1;
         CaptureDialog dialog = ShowDialog(new byte[] { 0x02, 0x07 }, 0x07);
 
         Assert.True(Finger(dialog, 4).Checked);

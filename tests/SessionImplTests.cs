@@ -58,7 +58,7 @@ public class SessionImplTests
                 session.SetEnrollments(p, 2, 0x07);
             }
             DefineString(12, "Verify your finger");
-            Module1.ip = 1;
+            CaptureState.status = 1;
 
             int status;
             Assert.Equal("Verify your finger", CaptureChoosingSensor(session, out status));

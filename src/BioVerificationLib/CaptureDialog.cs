@@ -322,7 +322,7 @@ namespace BioVerificationLib
 		private void CaptureThread(object index)
 		{
 			int unit = (int)index;
-			Module1.ip = FingerprintSensors.Capture(scHandle, scContext, unit);
+			CaptureState.status = FingerprintSensors.Capture(scHandle, scContext, unit);
 			nCapturedUnit = unit;
 			CloseCaptureDialog();
 		}
@@ -650,7 +650,7 @@ namespace BioVerificationLib
 
 		public uint GetCaptureStatus()
 		{
-			return Module1.ip;
+			return CaptureState.status;
 		}
 
 		public void SetPromptText(String text, String right_thumb, String right_index,

@@ -3,11 +3,11 @@ namespace BioVerificationLib
 	/// <summary>
 	/// Shared capture state.
 	/// </summary>
-	public static class Module1
+	public static class CaptureState
 	{
 		/// <summary>
 		/// The status of the last capture, written by CaptureDialog.CaptureThread.
 		/// </summary>
-		public static uint ip;
+		public static uint status;
 	}
 }
