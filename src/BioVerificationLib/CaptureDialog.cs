@@ -469,12 +469,12 @@ namespace BioVerificationLib
 			return 0;
 		}
 
-		bool HasFinger(byte fingerIndex)
+		bool HasFinger(byte subType)
 		{
 			bool hasFinger = false;
 			for (int i = 0; fingerprintsEnrolled != null && i < fingerprintsEnrolled.Length; i++)
 			{
-				if (fingerprintsEnrolled[i] == fingerIndex)
+				if (fingerprintsEnrolled[i] == subType)
 				{
 					hasFinger = true;
 				}
@@ -508,8 +508,8 @@ namespace BioVerificationLib
 			{
 				FingerRB(i+1).Visible = false;
 			}
-			bool hasLeftIndex = false;
 			bool hasRightIndex = false;
+			bool hasLeftIndex = false;
 			System.Windows.Forms.RadioButton rb;
 			if (fingerprintsEnrolled != null)
 			{
@@ -523,15 +523,15 @@ namespace BioVerificationLib
 					{
 						rb.Visible = true;
 						rb.Checked = false;
-						if (hasLeftIndex)
-							continue;
 						if (hasRightIndex)
+							continue;
+						if (hasLeftIndex)
 							continue;
 						// Once the code 0x02 is seen, the later checks stop both flags changing.
 						// The code 0x07 is only taken when 0x02 has not been seen first, so at
 						// most one of the two flags ends up true.
-						hasLeftIndex = (fingerprintsEnrolled[i] == 0x02);
-						hasRightIndex = (fingerprintsEnrolled[i] == 0x07 && (!hasLeftIndex));
+						hasRightIndex = (fingerprintsEnrolled[i] == 0x02);
+						hasLeftIndex = (fingerprintsEnrolled[i] == 0x07 && (!hasRightIndex));
 					}
 				}
 			}
@@ -543,9 +543,9 @@ namespace BioVerificationLib
 			{
 				// Both lines run even when the flag is false, so the matching radio button is
 				// explicitly unchecked.
-				FingerRB(FingerIndex(0x02)).Checked = hasLeftIndex;
-				FingerRB(FingerIndex(0x07)).Checked = hasRightIndex;
-				if (!hasLeftIndex && !hasRightIndex && fingerprintsEnrolled != null)
+				FingerRB(FingerIndex(0x02)).Checked = hasRightIndex;
+				FingerRB(FingerIndex(0x07)).Checked = hasLeftIndex;
+				if (!hasRightIndex && !hasLeftIndex && fingerprintsEnrolled != null)
 				{
 					// Only reached when neither 0x02 nor 0x07 is enrolled and the default is not
 					// enrolled; the first entry is checked, and none when no finger is enrolled. An
