@@ -231,7 +231,6 @@ namespace BioVerificationLib
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.BackColor = System.Drawing.Color.White;
 			this.ClientSize = new System.Drawing.Size(230, 370);
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.BackColor = System.Drawing.Color.FromArgb(194,207, 228);
@@ -288,9 +287,7 @@ namespace BioVerificationLib
 		private delegate void CloseCaptureDialogCallback();
 		private void StartCapture(int index)
 		{
-			System.Threading.Thread captureThread = null;
-
-			captureThread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(CaptureThread));
+			System.Threading.Thread captureThread = new System.Threading.Thread(new System.Threading.ParameterizedThreadStart(CaptureThread));
 
 			// nUnit is set before the thread starts, so CloseCaptureDialog compares against the
 			// newest request.
@@ -563,18 +560,14 @@ namespace BioVerificationLib
 		}
 		public void Show1toNMatchingView()
 		{
-			System.Drawing.Graphics g = null;
-			System.Drawing.Image img = null;
-			System.Drawing.Pen p = null;
 			for (int i = 0; i < 10; i++)
 			{
 				FingerRB(i+1).Visible = false;
 			}
-			img = pictureBox1.Image;
 			// Draws straight into the PictureBox image, so circles build up across calls until
 			// Show1to1MatchingView reloads the resource.
-			g = System.Drawing.Graphics.FromImage(img);
-			p = new System.Drawing.Pen(System.Drawing.Color.Green, 1.90f);
+			System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(pictureBox1.Image);
+			System.Drawing.Pen p = new System.Drawing.Pen(System.Drawing.Color.Green, 1.90f);
 			for (int i = 0; fingerprintsEnrolled != null && i < fingerprintsEnrolled.Length; i++)
 			{
 				// Ellipse offsets are in image pixels, not form coordinates, because the Graphics

@@ -76,8 +76,7 @@ namespace BioVerificationLib
             string scannerName,
             bool b1to1MatchingMode)
         {					
-			System.ComponentModel.ComponentResourceManager resourceManager = null;
-		    resourceManager = 
+			System.ComponentModel.ComponentResourceManager resourceManager = 
                 new System.ComponentModel.ComponentResourceManager(typeof(ScanningDialog));
 			this.scanning =  
                 new System.Windows.Forms.PictureBox();
@@ -113,7 +112,6 @@ namespace BioVerificationLib
                 0;
 			this.fingertoscantext.TextAlign =  
                 System.Drawing.ContentAlignment.MiddleCenter;
-            this.fingertoscantext.AutoSize = true;
             if (b1to1MatchingMode)
             {
                 this.fingertoscantext.Text = "Place " + fingerType + " on scanner ";
@@ -135,7 +133,6 @@ namespace BioVerificationLib
                 1;
 			this.scannernametext.TextAlign =  
                 System.Drawing.ContentAlignment.MiddleCenter;
-            this.scannernametext.AutoSize = true;
             this.scannernametext.Text = scannerName + ".";
 
 
