@@ -48,7 +48,6 @@ namespace EF.SDK.FormCALL.Passport
 			this.Le=Le.ToString("X2");
 			this.DataIn="";
 			this.DataOut="";
-			this.SW="";
 			// SW is always read as two bytes, so the pointer must reference at least two readable
 			// bytes; a null SW throws here.
 			this.SW=SW[0].ToString("X2")+SW[1].ToString("X2");
@@ -121,74 +120,74 @@ namespace EF.SDK.FormCALL.Passport
 		/// events
 		/// </summary>
 		public static event myEventHandler activ;
-		protected static void raise_activ(object value0,displayEventArgs value1) 
+		protected static void raise_activ(object sender,displayEventArgs e) 
 		{
-			myEventHandler eh=null;
+			myEventHandler eh=activ;
 			// Copying the delegate first keeps a concurrent unsubscribe from nulling it between
 			// the check and the call.
-			if((eh=activ)!=null)
+			if(eh!=null)
 			{
-				eh(value0,value1);
+				eh(sender,e);
 			}
 		}
 		
 		public static event myEventHandler activ2;
-		protected static void raise_activ2(object value0,displayEventArgs value1) 
+		protected static void raise_activ2(object sender,displayEventArgs e) 
 		{
-			myEventHandler eh=null;
-			if((eh=activ2)!=null)
+			myEventHandler eh=activ2;
+			if(eh!=null)
 			{
-				eh(value0,value1);
+				eh(sender,e);
 			}
 		}
 
 		public static event myEventHandler activ3;
-		protected static void raise_activ3(object value0,displayEventArgs value1) 
+		protected static void raise_activ3(object sender,displayEventArgs e) 
 		{
-			myEventHandler eh=null;
-			if((eh=activ3)!=null)
+			myEventHandler eh=activ3;
+			if(eh!=null)
 			{
-				eh(value0,value1);
+				eh(sender,e);
 			}
 		}
 
 		public static event myEventHandler activ4;
-		protected static void raise_activ4(object value0,displayEventArgs value1) 
+		protected static void raise_activ4(object sender,displayEventArgs e) 
 		{
-			myEventHandler eh=null;
-			if((eh=activ4)!=null)
+			myEventHandler eh=activ4;
+			if(eh!=null)
 			{
-				eh(value0,value1);
+				eh(sender,e);
 			}
 		}
 
 		public static event myEventHandler activ5;
-		protected static void raise_activ5(object value0,displayEventArgs value1) 
+		protected static void raise_activ5(object sender,displayEventArgs e) 
 		{
-			myEventHandler eh=null;
-			if((eh=activ5)!=null)
+			myEventHandler eh=activ5;
+			if(eh!=null)
 			{
-				eh(value0,value1);
+				eh(sender,e);
 			}
 		}
 
 		public static event myEventHandler activ6;
-		protected static void raise_activ6(object value0,displayEventArgs value1) 
+		protected static void raise_activ6(object sender,displayEventArgs e) 
 		{
-			myEventHandler eh=null;
-			if((eh=activ6)!=null)
+			myEventHandler eh=activ6;
+			if(eh!=null)
 			{
-				eh(value0,value1);
+				eh(sender,e);
 			}
 		}
 
 		public static event myEventHandler activ7;
-		protected static void raise_activ7(object value0,displayEventArgs value1) 
+		protected static void raise_activ7(object sender,displayEventArgs e) 
 		{
-			myEventHandler eh=null;
-			if((eh=activ7)!=null)
+			myEventHandler eh=activ7;
+			if(eh!=null)
 			{
-				eh(value0,value1);
+				eh(sender,e);
 			}
 		}
 
@@ -226,9 +225,9 @@ namespace EF.SDK.FormCALL.Passport
 			activ5Event(myEvent);
 		}
 
-		public static void displayMainInfo(string mainIfo, System.Drawing.Color txtColor) 
+		public static void displayMainInfo(string mainInfo, System.Drawing.Color txtColor) 
 		{
-			myEvent=new displayEventArgs(mainIfo,(System.ValueType)txtColor);
+			myEvent=new displayEventArgs(mainInfo,txtColor);
 			activ6Event(myEvent);
 		}
 
