@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Runtime.InteropServices;
 
 class SessionImpl : IDisposable
 {
@@ -184,7 +183,7 @@ class SessionImpl : IDisposable
     /// <summary>
     /// Cleanup runs only when disposing is true.
     /// </summary>
-    protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+    protected virtual void Dispose(bool disposing)
     {
         if (disposing)
         {
