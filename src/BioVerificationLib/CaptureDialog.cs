@@ -278,7 +278,7 @@ namespace BioVerificationLib
 
 		private uint scHandle;
 		private uint scContext;		
-		private byte[] fingerprintsEnrolled;
+		private byte[] fingerprintsEnrolled = new byte[0];
 		private byte defaultFingerprintSelected;
 
 		private int nUnit = 0;
@@ -469,7 +469,7 @@ namespace BioVerificationLib
 		bool HasFinger(byte subType)
 		{
 			bool hasFinger = false;
-			for (int i = 0; fingerprintsEnrolled != null && i < fingerprintsEnrolled.Length; i++)
+			for (int i = 0; i < fingerprintsEnrolled.Length; i++)
 			{
 				if (fingerprintsEnrolled[i] == subType)
 				{
@@ -542,7 +542,7 @@ namespace BioVerificationLib
 				// explicitly unchecked.
 				FingerRB(FingerIndex(0x02)).Checked = hasRightIndex;
 				FingerRB(FingerIndex(0x07)).Checked = hasLeftIndex;
-				if (!hasRightIndex && !hasLeftIndex && fingerprintsEnrolled != null)
+				if (!hasRightIndex && !hasLeftIndex && fingerprintsEnrolled.Length > 0)
 				{
 					// Only reached when neither 0x02 nor 0x07 is enrolled and the default is not
 					// enrolled; the first entry is checked, and none when no finger is enrolled. An
@@ -568,7 +568,7 @@ namespace BioVerificationLib
 			// Show1to1MatchingView reloads the resource.
 			System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(pictureBox1.Image);
 			System.Drawing.Pen p = new System.Drawing.Pen(System.Drawing.Color.Green, 1.90f);
-			for (int i = 0; fingerprintsEnrolled != null && i < fingerprintsEnrolled.Length; i++)
+			for (int i = 0; i < fingerprintsEnrolled.Length; i++)
 			{
 				// Ellipse offsets are in image pixels, not form coordinates, because the Graphics
 				// comes from the image itself; the box stretches the image to 248x316.
